@@ -43,6 +43,7 @@ namespace ElsaVex
         new TeamVariables("green");
 
         public int autoModeTime = 15;			//Length of time for automode.
+        public int matchTime = 120;				//Length of the whole match: automode and driver control.
         public int penaltyPoint = 1;			//Value of added score when the other team does something bad.
         public int feedScore = 6;				//Amount the autonomous fish feed is worth.
         public int autoMax = 6;					//Value for changing the number of fish to catch to end auto mode.
@@ -141,11 +142,11 @@ namespace ElsaVex
             GameLog("Green Control On");
 
             GameLog("Game Start");
-            // Outside practice mode, only red's random light is switched on here.
+            // Outside practice mode, both teams' random lights are switched on here.
             if (!practiceMode)
             {
                 g1w.RelayOn(red.tower.randomLight, red.tower.randomTower);
-                g1w.RelayOff(green.tower.randomLight, green.tower.randomTower);
+                g1w.RelayOn(green.tower.randomLight, green.tower.randomTower);
             }
         }
 

@@ -992,5 +992,183 @@ namespace ElsaVex
             }
         }
 
+        private void lblRedPenalty1_Click(object sender, EventArgs e) {
+            if (lblRedPenalty1.BackColor == Control.DefaultBackColor)
+            {
+                lblRedPenalty1.BackColor = Color.Red;
+                lblRedPenalty1.ForeColor = Color.Black;
+                GD.lblRedPenalty1.BackColor = Color.Red;
+                GD.lblRedPenalty1.ForeColor = Color.Black;
+                game.red.penalty++;
+                game.GameLog("Red Penalty: ADD");
+            }
+            else
+            {
+                lblRedPenalty1.BackColor = Control.DefaultBackColor;
+                lblRedPenalty1.ForeColor = Color.Red;
+                GD.lblRedPenalty1.BackColor = Control.DefaultBackColor;
+                GD.lblRedPenalty1.ForeColor = Control.DefaultBackColor;
+                game.red.penalty--;
+                game.GameLog("Red Penalty: Subtract");
+            }
+        }
+        private void lblRedPenalty2_Click(object sender, EventArgs e) {
+            if (lblRedPenalty2.BackColor == Control.DefaultBackColor)
+            {
+                lblRedPenalty2.BackColor = Color.Red;
+                lblRedPenalty2.ForeColor = Color.Black;
+                GD.lblRedPenalty2.BackColor = Color.Red;
+                GD.lblRedPenalty2.ForeColor = Color.Black;
+                game.red.penalty++;
+                game.GameLog("Red Penalty: ADD");
+            }
+            else
+            {
+                lblRedPenalty2.BackColor = Control.DefaultBackColor;
+                lblRedPenalty2.ForeColor = Color.Red;
+                GD.lblRedPenalty2.BackColor = Control.DefaultBackColor;
+                GD.lblRedPenalty2.ForeColor = Control.DefaultBackColor;
+                game.red.penalty--;
+                game.GameLog("Red Penalty: Subtract");
+            }
+        }
+        private void lblRedPenalty3_Click(object sender, EventArgs e) {
+            if (lblRedPenalty3.BackColor == Control.DefaultBackColor)
+            {
+                lblRedPenalty3.BackColor = Color.Red;
+                lblRedPenalty3.ForeColor = Color.Black;
+                GD.lblRedPenalty3.BackColor = Color.Red;
+                GD.lblRedPenalty3.ForeColor = Color.Black;
+                game.red.penalty++;
+                game.GameLog("Red Penalty: ADD");
+            }
+            else
+            {
+                lblRedPenalty3.BackColor = Control.DefaultBackColor;
+                lblRedPenalty3.ForeColor = Color.Red;
+                GD.lblRedPenalty3.BackColor = Control.DefaultBackColor;
+                GD.lblRedPenalty3.ForeColor = Control.DefaultBackColor;
+                game.red.penalty--;
+                game.GameLog("Red Penalty: Subtract");
+            }
+        }
+        private void lblRedDQ_Click(object sender, EventArgs e) {
+            if (lblRedDQ.BackColor == Control.DefaultBackColor)
+            {
+                lblRedDQ.BackColor = Color.Red;
+                lblRedDQ.ForeColor = Color.Black;
+                GD.lblRedDQ.BackColor = Color.Red;
+                GD.lblRedDQ.ForeColor = Color.Black;
+                game.red.dq = true;
+                game.GameLog("Red DQ: True");
+            }
+            else
+            {
+                lblRedDQ.BackColor = Control.DefaultBackColor;
+                lblRedDQ.ForeColor = Color.Red;
+                GD.lblRedDQ.BackColor = Control.DefaultBackColor;
+                GD.lblRedDQ.ForeColor = Control.DefaultBackColor;
+                game.red.dq = false;
+                game.GameLog("Red DQ: False");
+            }
+        }
+        private void btnDisableRed_Click(object sender, EventArgs e) {
+            if (btnDisableRed.BackColor == Control.DefaultBackColor)
+            {
+                btnDisableRed.BackColor = Color.Red;
+                btnDisableRed.ForeColor = Color.Black;
+                GD.lblRedScore.BackColor = Color.Red;
+                GD.lblRedScore.ForeColor = Color.Black;
+                ow.RelayOff(game.red.tower.controllerRelay, game.red.tower.controlTower);
+                game.GameLog("Red Disabled = True");
+            }
+            else
+            {
+                btnDisableRed.BackColor = Control.DefaultBackColor;
+                btnDisableRed.ForeColor = Color.Red;
+                GD.lblRedScore.BackColor = Control.DefaultBackColor;
+                GD.lblRedScore.ForeColor = Color.Red;
+                ow.RelayOn(game.red.tower.controllerRelay, game.red.tower.controlTower);
+                game.GameLog("Red Disabled = False");
+            }
+        }
+
+    //
+    // Name:        method btnStartGame_Click
+    // Description: This method starts a game in autonomous mode and its clock.
+    // Parameters:  Object sender, EventArgs e.
+    // Return:      None
+    //
+        private void btnStartGame_Click(object sender, EventArgs e)
+        {
+            game.STOP = false;
+            game.gameDone = false;
+            game.autoMode = true;
+            game.GameStartUp();
+            stopWatch.Restart();
+            TimerGameClock.Start();
+        }
+
+    //
+    // Name:        method TimerGameClock_Tick
+    // Description: Runs one pass of the game, shows the clock and the scores,
+    //              and ends the match when its time is up.
+    // Parameters:  Object sender, EventArgs e.
+    // Return:      None
+    //
+        private void TimerGameClock_Tick(object sender, EventArgs e)
+        {
+            TimeSpan elapsed = stopWatch.Elapsed;
+            TimeSpan left = TimeSpan.FromSeconds(game.matchTime) - elapsed;
+            if (left < TimeSpan.Zero)
+                left = TimeSpan.Zero;
+            lblGameClock.Text = left.Minutes.ToString() + ":" + left.Seconds.ToString("00");
+            if (elapsed.TotalSeconds >= game.autoModeTime)
+                game.autoMode = false;
+            game.MainGame();
+            lblRedScore.Text = game.red.score.ToString();
+            lblGreenScore.Text = game.green.score.ToString();
+            GD.lblRedScore.Text = lblRedScore.Text;
+            GD.lblGreenScore.Text = lblGreenScore.Text;
+            // MainGame lets other ticks run, so the game may already have been ended by one.
+            if (!game.gameDone && elapsed.TotalSeconds >= game.matchTime)
+            {
+                game.gameDone = true;
+                TimerGameClock.Stop();
+                game.GameShutDown();
+                game.gameCycleCount++;
+            }
+        }
+
+        private void btnPracticeMode_Click(object sender, EventArgs e)
+        {
+            game.practiceMode = !game.practiceMode;
+            if (game.practiceMode)
+                btnPracticeMode.BackColor = Color.Green;
+            else
+                btnPracticeMode.BackColor = Control.DefaultBackColor;
+        }
+
+        private void cbXbeeComPort_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            game.xbPort = cbXbeeComPort.Text;
+        }
+
+        private void btnGameDisplay_Click(object sender, EventArgs e)
+        {
+            GD.Show();
+        }
+
+    //
+    // Name:        method updateTextbox
+    // Description: Adds a line of text to the 1-Wire text box.
+    // Parameters:  string text.
+    // Return:      None
+    //
+        private void updateTextbox(string text)
+        {
+            tb1wire.AppendText(text + "\n");
+        }
+
     }
 }
