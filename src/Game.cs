@@ -331,7 +331,7 @@ namespace ElsaVex
                 if (red.autoCount >= autoMax)
                 {
                     red.autoFinished = true;
-                    g1w.AllRelaysOff(red.tower.randomTower);
+                    g1w.RelayOff(red.tower.randomLight, red.tower.randomTower);
                 }
                 else
                 {
@@ -349,7 +349,7 @@ namespace ElsaVex
                                 GameLog("Red Auto-Hit - Score = " + red.score.ToString());
                                 // The tower is not flipped on the last hit. The next call sees
                                 // autoCount >= autoMax, marks the team finished and turns that
-                                // tower's relays off.
+                                // tower's feed light off.
                                 if (red.autoCount < autoMax)
                                     red.tower.flipFeedTower();
                             }
@@ -385,7 +385,7 @@ namespace ElsaVex
                 if (green.autoCount >= autoMax)
                 {
                     green.autoFinished = true;
-                    g1w.AllRelaysOff(green.tower.randomTower);
+                    g1w.RelayOff(green.tower.randomLight, green.tower.randomTower);
                 }
                 else
                 {

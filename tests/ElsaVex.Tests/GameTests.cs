@@ -98,18 +98,23 @@ namespace ElsaVex.Tests
         }
 
         [Fact]
-        public void TeamFinishesAutonomousAfterItsHits()
+        public void TeamFinishesAutonomousAfterItsHitsAndKeepsItsController()
         {
             elsaVex form = StartGame();
-            TeamVariables red = Game(form).red;
+            Game game = Game(form);
             for (int i = 0; i < 6; i++)
-                PressLight(red);
-            Pump(() => red.autoFinished, 1000);
+                PressLight(game.red);
+            PressLight(game.green);
+            PressLight(game.green);		// back at green's control tower, 8
+            Pump(() => game.red.autoFinished, 1000);
+            Assert.False(game.green.autoFinished);
+            Assert.Equal(36, game.red.score);
+            Assert.Equal(0, Relays(form, 5));
 
-            Assert.True(red.autoFinished);
-            Assert.False(Game(form).green.autoFinished);
-            Assert.Equal(36, red.score);
-            Assert.Equal(0, Relays(form, red.tower.randomTower));
+            game.autoModeTime = 0;		// autonomous over: two hits finish a team
+            Pump(() => game.green.autoFinished, 1000);
+            Assert.True(game.green.autoFinished);
+            Assert.Equal(0x18, Relays(form, 8));	// controller and driver control on, feed light off
             form.Close();
         }
 
