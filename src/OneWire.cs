@@ -74,10 +74,8 @@ namespace ElsaVex
 
         void Coupler(byte[] block)
         {
-            if (adapter == null || coupler == null) return;
-            adapter.Reset();
-            adapter.Select(coupler);
-            adapter.Block(block);
+            if (adapter != null && coupler != null)
+                Send(coupler, block);
         }
 
         /// <summary>
@@ -202,14 +200,12 @@ namespace ElsaVex
 
         public void RelayOn(int relay, int tower)
         {
-            if (!Located(tower)) return;
             RelayStatus(tower);
             SetTowerState(BuildRelayState(relay, 1, Tower[tower].stat), tower);
         }
 
         public void RelayOff(int relay, int tower)
         {
-            if (!Located(tower)) return;
             RelayStatus(tower);
             SetTowerState(BuildRelayState(relay, 0, Tower[tower].stat), tower);
         }
