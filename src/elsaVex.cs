@@ -207,6 +207,7 @@ namespace ElsaVex
     // Open Area for Variables
         private bool done = true;
         private bool toggle = false;
+        private bool isDone = true;
         private int selectedTower = 0;
         private int matchNumber = 0;
         private int total = 0;
@@ -279,6 +280,7 @@ namespace ElsaVex
             this.ow.AllRelaysOff(15);
             this.ow.HubAllOff();
             this.done = true;
+            this.isDone = true;
             // Flipping toggle ends a running demo loop when it was on, but turns it on if it was
             // off; the demo only runs while its handler is on the stack, so this matters only for
             // a loop already running.
@@ -770,13 +772,14 @@ namespace ElsaVex
             this.ow.AllRelaysOff(7);
             this.ow.ResetActivityLatch(7);
 
-            bool isDone = false;
+            // The first click starts the search and a second click, or closing the form, sets
+            // isDone and ends it; until then it repeats every 2 seconds.
+            this.isDone = !this.isDone;
             byte[] xx;
-            // isDone is never set inside the loop, so this search repeats every 2 seconds until
-            // the program is closed.
             while (isDone == false)
             {
                 Application.DoEvents();
+                if (this.isDone) break;
                 xx = ow.ConditionalSearch(); // System.Byte[]
                 updateTextbox(ow.ToHex(xx, 0, xx.Length));
                 System.Threading.Thread.Sleep(2000);

@@ -174,23 +174,38 @@ namespace ElsaVex.Tests
 
             RichTextBox tb1wire = Get<RichTextBox>(form, "tb1wire");
             OneWire ow = Ow(form);
-            FieldInfo owField = typeof(elsaVex).GetField("ow", BindingFlags.NonPublic | BindingFlags.Instance);
-            string text = "";
-            new Thread(() =>
-            {
-                Thread.Sleep(2500);
-                form.Invoke((Action)(() => { text = tb1wire.Text; owField.SetValue(form, null); }));
-            }).Start();
-            // The search repeats until the program ends; taking its 1-Wire network away ends it here.
-            Assert.Throws<TargetInvocationException>(() => Click(form.btnTestSomething));
-            owField.SetValue(form, ow);
-            form.Close();
+            string text = "", stopped = "";
+            // A second click ends the search at once.
+            ClickTestSomethingAndThen(form, () => { text = tb1wire.Text; Click(form.btnTestSomething); stopped = tb1wire.Text; });
+            Assert.Equal(stopped, tb1wire.Text);
+            // So does closing the window: nothing is written after it.
+            ClickTestSomethingAndThen(form, () => { form.Close(); stopped = tb1wire.Text; });
+            Assert.Equal(stopped, tb1wire.Text);
 
             string[] lines = text.Split('\n');
             Assert.Equal("F0 8B 00 FF 00 00", lines[0]);		// mask, polarity, control & 0x81
             Assert.Contains(ow.ToHex(ow.Tower[6].rom, 0, 8), lines[2]);
             Assert.Contains(ow.ToHex(ow.Tower[7].rom, 0, 8), lines[2]);
             Assert.DoesNotContain(ow.ToHex(ow.Tower[5].rom, 0, 8), lines[2]);
+        }
+
+        /// <summary>
+        /// Clicks Test Something and runs stop 2.5 s later; a search still running 5 s after that
+        /// loses its 1-Wire network, so the click throws instead of hanging the test.
+        /// </summary>
+        static void ClickTestSomethingAndThen(elsaVex form, Action stop)
+        {
+            bool ended = false;
+            new Thread(() =>
+            {
+                Thread.Sleep(2500);
+                form.BeginInvoke(stop);
+                Thread.Sleep(5000);
+                if (!ended)
+                    typeof(elsaVex).GetField("ow", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, null);
+            }).Start();
+            Click(form.btnTestSomething);
+            ended = true;
         }
 
         [Fact]

@@ -59,6 +59,10 @@ namespace ElsaVex.Tests
                 {
                     if (skip != null && skip.Contains(t))
                     {
+                        // Skip once the window asks for this tower: a click before that is spent on
+                        // the tower before it.
+                        while (!(bool)form.Invoke((Func<bool>)(() => LocateWindow().lblPress.Text.EndsWith(" " + t))))
+                            Thread.Sleep(10);
                         form.Invoke((Action)(() => Click(LocateWindow().btnSkip)));
                         continue;
                     }
