@@ -754,34 +754,34 @@ namespace ElsaVex
     //
         private void btnTestSomething_Click(object sender, EventArgs e)
         {
-            byte a = 0xFF;
-            byte b = 0x00;
-            byte c = 0x00;
+            byte mask = 0xFF;
+            byte polarity = 0x00;
+            byte control = 0x00;
             // Arms conditional search on towers 6 and 7 and clears their activity latches so that
             // a later search reports only new activity.
-            this.ow.SetConditionalSearch(a, b, c, 6);
-            byte[] aa = { 0xF0, 0x8B, 0x00, 0xFF, 0xFF, 0x81 };
+            this.ow.SetConditionalSearch(mask, polarity, control, 6);
+            byte[] readSearchRegisters6 = { 0xF0, 0x8B, 0x00, 0xFF, 0xFF, 0x81 };
             // UpdateTower is called twice here, once for the data and once for its length, so the
             // command is sent to the tower twice.
-            this.updateTextbox(ow.ToHex(ow.UpdateTower(6, aa), 0, ow.UpdateTower(6, aa).Length));
+            this.updateTextbox(ow.ToHex(ow.UpdateTower(6, readSearchRegisters6), 0, ow.UpdateTower(6, readSearchRegisters6).Length));
             this.ow.AllRelaysOff(6);
             this.ow.ResetActivityLatch(6);
-            this.ow.SetConditionalSearch(a, b, c, 7);
-            byte[] bb = { 0xF0, 0x8B, 0x00, 0xFF, 0xFF, 0x81 };
-            this.updateTextbox(ow.ToHex(ow.UpdateTower(7, bb), 0, ow.UpdateTower(7, bb).Length));
+            this.ow.SetConditionalSearch(mask, polarity, control, 7);
+            byte[] readSearchRegisters7 = { 0xF0, 0x8B, 0x00, 0xFF, 0xFF, 0x81 };
+            this.updateTextbox(ow.ToHex(ow.UpdateTower(7, readSearchRegisters7), 0, ow.UpdateTower(7, readSearchRegisters7).Length));
             this.ow.AllRelaysOff(7);
             this.ow.ResetActivityLatch(7);
 
             // The first click starts the search and a second click, or closing the form, sets
             // isDone and ends it; until then it repeats every 2 seconds.
             this.isDone = !this.isDone;
-            byte[] xx;
+            byte[] found;
             while (isDone == false)
             {
                 Application.DoEvents();
                 if (this.isDone) break;
-                xx = ow.ConditionalSearch(); // System.Byte[]
-                updateTextbox(ow.ToHex(xx, 0, xx.Length));
+                found = ow.ConditionalSearch(); // System.Byte[]
+                updateTextbox(ow.ToHex(found, 0, found.Length));
                 System.Threading.Thread.Sleep(2000);
             }
         }
