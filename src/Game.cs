@@ -458,7 +458,6 @@ namespace ElsaVex
                             // checked after the reset.
                             int nEggs = red.candle.countEggs();
                             red.candle.candleReset();
-                            string sEggs = "Red Eggs = " + nEggs.ToString();
                             if (red.candle.descore)
                             {
                                 green.score = green.score + penaltyPoint;
@@ -476,7 +475,6 @@ namespace ElsaVex
                         {
                             int nEggs = red.candle.countEggs();
                             red.candle.candleReset();
-                            string sEggs = "Red Eggs = " + nEggs.ToString();
                             if (red.candle.descore)
                             {
                                 green.score = green.score + penaltyPoint;
@@ -511,7 +509,6 @@ namespace ElsaVex
                         {
                             int nEggs = green.candle.countEggs();
                             green.candle.candleReset();
-                            string sEggs = "Green Eggs = " + nEggs.ToString();
                             if (green.candle.descore)
                             {
                                 red.score = red.score + penaltyPoint;
@@ -527,7 +524,6 @@ namespace ElsaVex
                         {
                             int nEggs = green.candle.countEggs();
                             green.candle.candleReset();
-                            string sEggs = "Green Eggs = " + nEggs.ToString();
                             if (green.candle.descore)
                             {
                                 red.score = red.score + penaltyPoint;

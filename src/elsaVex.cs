@@ -298,12 +298,10 @@ namespace ElsaVex
             // The port list is rebuilt on each click so serial ports added or removed since the
             // last click are shown, without duplicates.
             this.cbXbeeComPort.Items.Clear();
-            string Port;
             String[] names = System.IO.Ports.SerialPort.GetPortNames();
             for (int q = 0; q < names.Length; q++)
             {
-                Port = names[q];
-                this.cbXbeeComPort.Items.Add(Port);
+                this.cbXbeeComPort.Items.Add(names[q]);
             }
 
 
@@ -518,39 +516,37 @@ namespace ElsaVex
             // before it is shown; towerNum 15 is the control board, and any value outside 1 to 15
             // updates no label.
             ow.RelayStatus(towerNum);
-            string a;
-            byte b = ow.Tower[towerNum].stat;
-            a = b.ToString();
+            string status = ow.Tower[towerNum].stat.ToString();
             if (towerNum == 1)
-                lblTower1.Text = a;
+                lblTower1.Text = status;
             else if (towerNum == 2)
-                lblTower2.Text = a;
+                lblTower2.Text = status;
             else if (towerNum == 3)
-                lblTower3.Text = a;
+                lblTower3.Text = status;
             else if (towerNum == 4)
-                lblTower4.Text = a;
+                lblTower4.Text = status;
             else if (towerNum == 5)
-                lblTower5.Text = a;
+                lblTower5.Text = status;
             else if (towerNum == 6)
-                lblTower6.Text = a;
+                lblTower6.Text = status;
             else if (towerNum == 7)
-                lblTower7.Text = a;
+                lblTower7.Text = status;
             else if (towerNum == 8)
-                lblTower8.Text = a;
+                lblTower8.Text = status;
             else if (towerNum == 9)
-                lblTower9.Text = a;
+                lblTower9.Text = status;
             else if (towerNum == 10)
-                lblTower10.Text = a;
+                lblTower10.Text = status;
             else if (towerNum == 11)
-                lblTower11.Text = a;
+                lblTower11.Text = status;
             else if (towerNum == 12)
-                lblTower12.Text = a;
+                lblTower12.Text = status;
             else if (towerNum == 13)
-                lblTower13.Text = a;
+                lblTower13.Text = status;
             else if (towerNum == 14)
-                lblTower14.Text = a;
+                lblTower14.Text = status;
             else if (towerNum == 15)
-                lblControlBoard.Text = a;
+                lblControlBoard.Text = status;
         }
 
     //
