@@ -102,10 +102,9 @@ namespace ElsaVex
             y1w.RelayOn(lockLED, yellowDiceTower);
             y1w.RelayOn(lockLED, blueDiceTower);
             GameLog("Dice Towers' Lights On");
-            // 3 and 8 are the same towers as redControlTower and greenControlTower.
-            y1w.RelayOn(controllerRelay, 3);
+            y1w.RelayOn(controllerRelay, redControlTower);
             GameLog("Red Control On");
-            y1w.RelayOn(controllerRelay, 8);
+            y1w.RelayOn(controllerRelay, greenControlTower);
             GameLog("Green Control On");
         }
 
@@ -574,7 +573,7 @@ namespace ElsaVex
             // 2 Upper Right
             y1w.AllRelaysOff(2);
             //3 Red Control Tower
-            y1w.SetTowerState(tempBit, 3);
+            y1w.SetTowerState(tempBit, redControlTower);
             //4 Bottom Left
             y1w.AllRelaysOff(4);
             //5 Upper Mid
@@ -584,7 +583,7 @@ namespace ElsaVex
             //7 Left Mid
             y1w.AllRelaysOff(7);
             //8 Green Control Port
-            y1w.SetTowerState(tempBit, 8);
+            y1w.SetTowerState(tempBit, greenControlTower);
             //9 Lower Mid
             y1w.AllRelaysOff(9);
             //10 Lower Right

@@ -277,7 +277,7 @@ namespace ElsaVex
             this.ow.AllTowersOff(this.game.maxTowerNum);
             // Relays on the control board, tower 15, are switched off as well as those on the game
             // towers.
-            this.ow.AllRelaysOff(15);
+            this.ow.AllRelaysOff(this.game.controlBoard);
             this.ow.HubAllOff();
             this.done = true;
             this.isDone = true;
@@ -438,7 +438,7 @@ namespace ElsaVex
         private void btnControlBoard_Click(object sender, EventArgs e)// Control Board
         {
             // The control board is addressed as tower 15.
-            selectedTower = 15;
+            selectedTower = this.game.controlBoard;
             TowerUpdate(selectedTower);
         }
     //
@@ -545,7 +545,7 @@ namespace ElsaVex
                 lblTower13.Text = status;
             else if (towerNum == 14)
                 lblTower14.Text = status;
-            else if (towerNum == 15)
+            else if (towerNum == this.game.controlBoard)
                 lblControlBoard.Text = status;
         }
 
